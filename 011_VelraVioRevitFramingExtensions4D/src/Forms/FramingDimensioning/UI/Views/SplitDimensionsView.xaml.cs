@@ -1,0 +1,22 @@
+using System.Windows.Controls;
+
+namespace VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    /// <summary>
+    /// Interaction logic for SplitDimensionsView.xaml
+    /// </summary>
+    public partial class SplitDimensionsView : UserControl
+    {
+        #region Public Constructors
+
+        /// <summary>
+        /// Panel with no code-behind logic; content and behaviour are set in XAML.
+        /// </summary>
+        public SplitDimensionsView()
+        {
+            InitializeComponent();
+        }
+
+        #endregion Public Constructors
+    }
+}
