@@ -4,7 +4,7 @@ using VelraVio.Revit.FramingExtensions4D.Annotations;
 using System.Runtime.CompilerServices;
 namespace VelraVio.Revit.FramingExtensions4D.FramingTools.Dimensioning;
 using System.ComponentModel;
-using Tallenex.Mui;
+using Ac.Mui;
 
 public class DimensionSideAndJoinBetweenItem : INotifyPropertyChanged
 {
