@@ -1,28 +1,6 @@
-using VelraVio.Licensing;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
-using VelraVio.ElementUtils;
-using VelraVio.Utilities;
-using VelraVio.Revit.Extentions;
 using Autodesk.Revit.Attributes;
-using System;
-using Ac.Products.Licence;
-using VelraVio.Common;
-using VelraVio.HelpWindow;
-using VelraVio.Licensing.License;
-using VelraVio.ProgressBar;
-using VelraVio.Repository;
-using VelraVio.Revit.MenuBuilder;
-using VelraVio.Survey;
-using VelraVio.UiElements;
-using VelraVio.Wpf.Service;
-using VelraVio.Utilities.StatusLog;
-using VelraVio.Utilities.Timers;
-using Autodesk.Revit.ApplicationServices;
-using Ac.Gui;
-using VelraVio.CommonControls.ProgressBar;
-using VelraVio.Wpf.Styles.ProgressBar;
 
 
 namespace VelraVio.Revit.WallPlus

@@ -1,7 +1,6 @@
 // Stand-in for the Revit API (Autodesk.Revit.DB): the CAD host cannot be had here. A plain in-memory
 // model with only the types and members the built code uses, doing what Revit would so that code runs.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
@@ -70,7 +69,6 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; internal set; } = ElementId.InvalidElementId;
         public Document Document { get; internal set; }
         public Category Category { get; set; }
-        public string Name { get; set; }
         public ParameterSet Parameters => new ParameterSet(_parameters);
 
         public Parameter AddParameter(string name, StorageType storageType, object value, bool isReadOnly = false)
@@ -86,12 +84,7 @@ namespace Autodesk.Revit.DB
     public class Dimension : Element { }
     public class IndependentTag : Element { }
 
-    public class ElementSet : IEnumerable<Element>
-    {
-        private readonly List<Element> _elements = new List<Element>();
-        public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
+    public class ElementSet { }
 
     public class XYZ { }
     public class Plane { }

@@ -2,7 +2,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Globalization;
 
 namespace Autodesk.Revit.DB
 {
@@ -45,8 +44,6 @@ namespace Autodesk.Revit.DB
         public double AsDouble() => StorageType == StorageType.Double ? (double)_value : 0;
         public ElementId AsElementId() => StorageType == StorageType.ElementId ? (ElementId)_value : ElementId.InvalidElementId;
 
-        public string AsValueString() => _value is double d ? d.ToString(CultureInfo.CurrentCulture) : _value?.ToString();
-
         public bool Set(string value) => SetValue(StorageType.String, value);
         public bool Set(int value) => SetValue(StorageType.Integer, value);
         public bool Set(double value) => SetValue(StorageType.Double, value);
@@ -80,7 +77,7 @@ namespace Autodesk.Revit.DB
             _name = name;
         }
 
-        public TransactionStatus Status { get; private set; } = TransactionStatus.Uninitialized;
+        private TransactionStatus Status { get; set; } = TransactionStatus.Uninitialized;
 
         public string GetName() => _name;
 

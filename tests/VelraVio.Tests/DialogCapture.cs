@@ -8,7 +8,8 @@ namespace VelraVio.Tests
 {
     /// <summary>
     /// Runs code that opens modal WinForms dialogs (under Mono in Xvfb): a timer that ticks inside the
-    /// modal loop records and closes each message box, and hands any other dialog to <c>onDialog</c>.
+    /// modal loop records and closes each message box, and at each tick with no message box open hands
+    /// every other dialog to <c>onDialog</c> (which should act through BeginInvoke), or closes it.
     /// </summary>
     public static class DialogCapture
     {
@@ -26,18 +27,21 @@ namespace VelraVio.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var form in Application.OpenForms.Cast<Form>().ToArray())
+                    var forms = Application.OpenForms.Cast<Form>().Where(form => form.Modal && !form.InvokeRequired).ToArray();
+                    var boxes = forms.Where(form => Field(form, "msgbox_text") != null).ToArray();
+                    foreach (var box in boxes.Where(handled.Add))
                     {
-                        if (!form.Modal || form.InvokeRequired || !handled.Add(form))
-                            continue;
-                        var text = Field(form, "msgbox_text");
-                        if (text == null && onDialog != null)
-                        {
+                        shown.Add(new Shown { Caption = box.Text, Text = (string)Field(box, "msgbox_text"), Icon = Field(box, "alert_type")?.ToString() });
+                        box.Close();
+                    }
+                    if (boxes.Length > 0)
+                        return;
+                    foreach (var form in forms)
+                    {
+                        if (onDialog != null)
                             onDialog(form);
-                            continue;
-                        }
-                        shown.Add(new Shown { Caption = form.Text, Text = (string)text, Icon = Field(form, "alert_type")?.ToString() });
-                        form.Close();
+                        else if (handled.Add(form))
+                            form.Close();
                     }
                 };
                 timer.Start();
