@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using VelraVio.Revit.Extentions.Library.ViewModel;
-using VelraVio.Revit.FramingExtensions4D.Classes.Library.ViewModel;
 using Autodesk.Revit.UI;
 
 namespace VelraVio.Revit.FramingExtensions4D.Classes.Library.View

@@ -1,4 +1,3 @@
-using VelraVio.Common.Extensions;
 using VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
 using VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using VelraVio.Wpf.Extensions.Windows;

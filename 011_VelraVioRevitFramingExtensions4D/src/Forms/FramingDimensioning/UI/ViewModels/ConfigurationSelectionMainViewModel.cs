@@ -1,0 +1,8 @@
+using VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
+
+namespace VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
+{
+    public class ConfigurationSelectionMainViewModel : ViewModelBaseForDetails
+    {
+    }
+}

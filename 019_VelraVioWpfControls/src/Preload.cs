@@ -1,0 +1,9 @@
+namespace VelraVio.Wpf.Controls
+{
+    /// <summary>
+    /// Created by VelraVio.Wpf.Preload.Preloader only so that the runtime loads this library.
+    /// </summary>
+    public class Preload
+    {
+    }
+}
