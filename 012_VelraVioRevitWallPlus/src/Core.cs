@@ -50,14 +50,19 @@ namespace VelraVio.Revit.WallPlus
                 .Select(document.GetElement)
                 .Where(element => element != null && isToolElement(element))
                 .ToList();
-            Result = Result.Cancelled;
             if (elements.Count == 0)
+            {
+                Result = Result.Cancelled;
                 return;
+            }
 
             using (var form = new ModifyParametersForm(TransactionName, SharedWritableParameters(elements)))
             {
                 if (form.ShowDialog() != DialogResult.OK)
+                {
+                    Result = Result.Cancelled;
                     return;
+                }
 
                 using (var transaction = new Transaction(document, TransactionName))
                 {

@@ -48,7 +48,6 @@ namespace Autodesk.Revit.DB
 
         public IList<string> CommittedTransactionNames { get; } = new List<string>();
         internal Transaction ActiveTransaction { get; set; }
-        public bool IsModifiable => ActiveTransaction != null;
 
         public Element GetElement(ElementId id) => id != null && _elements.TryGetValue(id, out var e) ? e : null;
 

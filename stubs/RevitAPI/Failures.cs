@@ -5,9 +5,9 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public enum FailureProcessingResult { Continue, ProceedWithRollBack, ProceedWithCommit, WaitForUserInput }
+    public enum FailureProcessingResult { Continue, ProceedWithRollBack }
 
-    public enum FailureResolutionType { Default, MoveElements, DeleteElements, FixElements, DetachElements, SetValue, UnlockConstraints }
+    public enum FailureResolutionType { Default, DeleteElements, FixElements }
 
     public class FailureDefinitionId : IEquatable<FailureDefinitionId>
     {

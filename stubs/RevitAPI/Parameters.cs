@@ -34,7 +34,7 @@ namespace Autodesk.Revit.DB
             IsReadOnly = isReadOnly;
         }
 
-        public Element Element { get; }
+        internal Element Element { get; }
         public Definition Definition { get; }
         public StorageType StorageType { get; }
         public bool IsReadOnly { get; }
@@ -78,8 +78,6 @@ namespace Autodesk.Revit.DB
         }
 
         private TransactionStatus Status { get; set; } = TransactionStatus.Uninitialized;
-
-        public string GetName() => _name;
 
         public TransactionStatus Start()
         {

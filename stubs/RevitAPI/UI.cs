@@ -9,7 +9,7 @@ namespace Autodesk.Revit.UI
 {
     public enum Result { Failed = -1, Succeeded = 0, Cancelled = 1 }
 
-    public enum TaskDialogResult { None, Ok, Cancel, Close }
+    public enum TaskDialogResult { Close }
 
     public static class TaskDialog
     {
@@ -63,7 +63,7 @@ namespace Autodesk.Revit.UI.Selection
 
 namespace Autodesk.Revit.Attributes
 {
-    public enum TransactionMode { Manual, ReadOnly }
+    public enum TransactionMode { Manual }
     public enum RegenerationOption { Manual }
 
     [AttributeUsage(AttributeTargets.Class)]
