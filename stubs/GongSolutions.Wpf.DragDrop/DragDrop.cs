@@ -21,9 +21,7 @@ namespace GongSolutions.Wpf.DragDrop
         private static object _draggedItem;
 
         public static void SetIsDragSource(UIElement element, bool value) => element.SetValue(IsDragSourceProperty, value);
-        public static bool GetIsDragSource(UIElement element) => (bool)element.GetValue(IsDragSourceProperty);
         public static void SetIsDropTarget(UIElement element, bool value) => element.SetValue(IsDropTargetProperty, value);
-        public static bool GetIsDropTarget(UIElement element) => (bool)element.GetValue(IsDropTargetProperty);
 
         private static void OnIsDragSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
