@@ -10,12 +10,17 @@ namespace VelraVio.Revit.FramingExtensions4D.Classes.Library.View
     public partial class MultiSelectOkCancelWindow : Window
     {
         /// <summary>
-        /// The window has no code-behind logic; OK and Cancel behaviour and the selectable items
-        /// come from the XAML and its bindings.
+        /// The selectable items come from the XAML binding; after the window closes the caller
+        /// reads the picked ones from ItemsList.SelectedItems.
         /// </summary>
         public MultiSelectOkCancelWindow()
         {
             InitializeComponent();
+        }
+
+        private void OnOkClick(object sender, RoutedEventArgs e)
+        {
+            DialogResult = true;
         }
     }
 }
