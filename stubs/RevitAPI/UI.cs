@@ -9,16 +9,11 @@ namespace Autodesk.Revit.UI
 {
     public enum Result { Failed = -1, Succeeded = 0, Cancelled = 1 }
 
-    public enum TaskDialogResult { Close }
-
     public static class TaskDialog
     {
         /// <summary>Shows the dialog on the console; it does not wait for the user.</summary>
-        public static TaskDialogResult Show(string title, string mainInstruction)
-        {
+        public static void Show(string title, string mainInstruction) =>
             Console.WriteLine("[TaskDialog] " + title + ": " + mainInstruction);
-            return TaskDialogResult.Close;
-        }
     }
 
     public class UIDocument
