@@ -27,8 +27,8 @@ namespace VelraVio.Tests
             Assert.Equal(((byte)255, (byte)0, (byte)0, (byte)255), Bytes(ColorRGB.FromHSL(0, 1, 0.5)));
             Assert.Equal(((byte)0, (byte)255, (byte)255, (byte)255), Bytes(ColorRGB.FromHSL(0.5, 1, 0.5)));
             Assert.Equal(((byte)0, (byte)0, (byte)0, (byte)255), Bytes(ColorRGB.FromHSL(0.3, 1, 0)));
-            // H = 1 falls in no sextant, so the colour stays grey at L.
-            Assert.Equal(((byte)128, (byte)128, (byte)128, (byte)255), Bytes(ColorRGB.FromHSL(1, 1, 0.5)));
+            // The hue wheel wraps: H = 1 is red, as H = 0 is.
+            Assert.Equal(((byte)255, (byte)0, (byte)0, (byte)255), Bytes(ColorRGB.FromHSL(1, 1, 0.5)));
             Assert.Equal((byte)255, ColorRGB.FromHSLA(0, 1, 0.5, 2).A);
             Assert.Equal((byte)64, ColorRGB.FromHSLA(0, 1, 0.5, 0.25).A);
         }

@@ -67,11 +67,11 @@ namespace VelraVio.Utilities.ColorUtilities
                 // m = 0.
                 double m = L + L - v;
                 double sv = (v - m) / v;
-                H *= 6.0d;
+                H = H * 6.0d % 6.0d;
                 int sextant = (int)H;
                 // Hue times 6 splits the colour wheel into six sextants; the whole part picks the
-                // sextant and the fraction is the position inside it. H = 1.0 gives sextant 6,
-                // which no case handles, so r, g and b all stay equal to L (grey).
+                // sextant and the fraction is the position inside it. The wheel wraps, so H = 1.0
+                // is sextant 0 (red), the same as H = 0.
                 double fract = H - sextant;
                 double vsf = v * sv * fract;
                 double midv = m + vsf;
