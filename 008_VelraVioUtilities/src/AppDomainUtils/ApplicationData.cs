@@ -236,11 +236,10 @@ namespace VelraVio.Utilities.AppDomainUtils
             string folderName = Folder;
             if (!System.IO.Directory.Exists(folderName))
             {
-                // The folders to create are taken from FileName and appended to Folder, so a plain
-                // file name creates a directory with that name under Folder.
-                string[] folders = FileName.Split(new char[] { '\\' });
-                string folder = Folder;
-                for (int i = 0; i <= folders.Length - 1; i++)
+                // Each segment of Folder is created in turn, walking down from its root.
+                string[] folders = Folder.Split(new char[] { '\\' });
+                string folder = folders[0];
+                for (int i = 1; i <= folders.Length - 1; i++)
                 {
                     folder = folder + "\\" + folders[i];
                     if (!System.IO.Directory.Exists(folder))
@@ -644,16 +643,16 @@ namespace VelraVio.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// The target is deleted first, then the file is copied and the source removed. Any failure
-        /// is swallowed, so the caller cannot tell whether the rename took place.
+        /// The file is copied over the target, then the source removed. Any failure is swallowed;
+        /// a failed copy leaves the target as it was.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string sourceFileName = GetFileName(pathOld, false);
-                string destFileName = GetFileName(pathNew, true);
-                System.IO.File.Copy(sourceFileName, destFileName);
+                string destFileName = GetFileName(pathNew, false);
+                System.IO.File.Copy(sourceFileName, destFileName, true);
                 System.IO.File.Delete(sourceFileName);
             }
             catch (Exception)
