@@ -32,7 +32,7 @@ namespace VelraVio.Revit.FramingExtensions4D.Forms
         public TreeNodeInfoVM CommonSettings { get { return _commonSettings; } set { _commonSettings = value; } }
         TreeNodeInfoVM _wallFraming = new TreeNodeInfoVM("Wall Framing", "pack://application:,,,/VelraVio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Common_Settings.png", "WallFraming", "OpeningFrame");
         public TreeNodeInfoVM WallFraming { get { return _wallFraming; } set { _wallFraming = value; } }
-        TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM((Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionWindowFraming")), "pack://application:,,,/VelraVio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "pack://application:,,,/VelraVio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+        TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM((Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionWindowFraming")), "pack://application:,,,/VelraVio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "OpeningFrame");
         public TreeNodeInfoVM WindowFraming { get { return _windowFraming; } set { _windowFraming = value; } }
         TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM((Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionDoorFraming")), "pack://application:,,,/VelraVio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png", "DoorFraming", "DoorFraming");
         public TreeNodeInfoVM DoorFraming { get { return _doorFraming; } set { _doorFraming = value; } }

@@ -35,9 +35,9 @@ namespace VelraVio.Revit.FramingExtensions4D.Classes.WorkShop
                             {
                                 view.SetViewName(viewNamePrefix + nameAttempt);
                                 // The name is read back to confirm that the set actually took
-                                // effect.
+                                // effect; a numbered variant that took effect is a success too.
                                 if (view.GetViewName() == viewNamePrefix + nameAttempt)
-                                    break;
+                                    return true;
                                 else
                                 {
                                     // The space is added only once, because nameBase keeps it for
@@ -56,7 +56,10 @@ namespace VelraVio.Revit.FramingExtensions4D.Classes.WorkShop
                         }
                     }
                     else
-                        view.SetViewName(viewNamePrefix + name);
+                    {
+                        // A refused name (e.g. a duplicate) is reported by the check below.
+                        try { view.SetViewName(viewNamePrefix + name); } catch { }
+                    }
 
                     if (view.GetViewName() != viewNamePrefix + name)
                     {
@@ -66,7 +69,10 @@ namespace VelraVio.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                return false;
+            }
 
             return true;
         }

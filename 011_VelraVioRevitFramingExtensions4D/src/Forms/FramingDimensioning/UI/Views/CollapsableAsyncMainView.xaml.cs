@@ -142,6 +142,8 @@ namespace VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         public void SetStartAsCollapsed()
         {
             _startCollapsed = true;
+            if (_widthOnStart == 0)
+                return;
 
             DependencyObject btnCollapse = GetTemplateChild("btnCollapse");
 

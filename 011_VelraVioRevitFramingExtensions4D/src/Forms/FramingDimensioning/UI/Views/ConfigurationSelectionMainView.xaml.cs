@@ -47,7 +47,7 @@ namespace VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         /// </summary>
         private void ViewClosing(object sender, CancelEventArgs e)
         {
-            (DataContext as ConfigurationSelectionMainViewModel).Close -= CloseView;
+            (DataContext as ViewModelBaseForDetails).Close -= CloseView;
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         /// </summary>
         private void CloseView(bool result)
         {
-            (DataContext as ConfigurationSelectionMainViewModel).Close -= CloseView;
+            (DataContext as ViewModelBaseForDetails).Close -= CloseView;
 
             DialogResult = result;
 
