@@ -15,9 +15,9 @@ namespace VelraVio.Geometry
         {
             try
             {
-                // Hash is built from both end points in order, so a reversed line may hash
-                // differently even when AreLinesEqual matches it.
-                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+                // The end points' hashes are combined in either order, so a reversed line that
+                // AreLinesEqual matches gets the same hash.
+                return CurveUtils.GetEndPoint(obj, 0).ToString().GetHashCode() ^ CurveUtils.GetEndPoint(obj, 1).ToString().GetHashCode();
             }
             catch { }
             
