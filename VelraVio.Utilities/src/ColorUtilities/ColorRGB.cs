@@ -74,39 +74,39 @@ namespace VelraVio.Utilities.ColorUtilities
                 // is sextant 0 (red), the same as H = 0.
                 double fract = H - sextant;
                 double vsf = v * sv * fract;
-                double midv = m + vsf;
-                double miiv = v - vsf;
+                double rising = m + vsf;
+                double falling = v - vsf;
                 switch (sextant)
                 {
                     case 0:
                         r = v;
-                        g = midv;
+                        g = rising;
                         b = m;
                         break;
                     case 1:
-                        r = miiv;
+                        r = falling;
                         g = v;
                         b = m;
                         break;
                     case 2:
                         r = m;
                         g = v;
-                        b = midv;
+                        b = rising;
                         break;
                     case 3:
                         r = m;
-                        g = miiv;
+                        g = falling;
                         b = v;
                         break;
                     case 4:
-                        r = midv;
+                        r = rising;
                         g = m;
                         b = v;
                         break;
                     case 5:
                         r = v;
                         g = m;
-                        b = miiv;
+                        b = falling;
                         break;
                 }
             }
