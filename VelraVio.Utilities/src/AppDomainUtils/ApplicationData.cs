@@ -27,10 +27,10 @@ namespace VelraVio.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder()
         {
             string sApplicationData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string defatulProduct = VelraVio.Utilities.Properties.Resources.ApplicationData_ProductE76;
-            string defaultSUbFolder = VelraVio.Utilities.Properties.Resources.ApplicationData_SubProductE76;
-            string ApplicationData_ProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_ProductE76", defatulProduct);
-            string ApplicationData_SubProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE76", defaultSUbFolder);
+            string defaultProduct = VelraVio.Utilities.Properties.Resources.ApplicationData_ProductE76;
+            string defaultSubFolder = VelraVio.Utilities.Properties.Resources.ApplicationData_SubProductE76;
+            string ApplicationData_ProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_ProductE76", defaultProduct);
+            string ApplicationData_SubProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE76", defaultSubFolder);
             // The _HACK key, when set, overrides the sub-product folder chosen by the two lookups
             // above.
             ApplicationData_SubProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE76_HACK", ApplicationData_SubProductE76);
@@ -58,10 +58,9 @@ namespace VelraVio.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
         {
             string sApplicationData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string defatulProduct = VelraVio.Utilities.Properties.Resources.ApplicationData_ProductE76;
-            string ApplicationData_ProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_ProductE76", defatulProduct);
-            string sSubDir = toolName;
-            string sApplicationDataAndToolFolder = System.IO.Path.Combine(ApplicationData_ProductE76, sSubDir);
+            string defaultProduct = VelraVio.Utilities.Properties.Resources.ApplicationData_ProductE76;
+            string ApplicationData_ProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_ProductE76", defaultProduct);
+            string sApplicationDataAndToolFolder = System.IO.Path.Combine(ApplicationData_ProductE76, toolName);
             sApplicationDataAndToolFolder = Path.Combine(sApplicationData, sApplicationDataAndToolFolder);
             
             if (createIfNotExist && (!InputOutputUtilities.DirectoryExists(sApplicationDataAndToolFolder)))
@@ -82,8 +81,8 @@ namespace VelraVio.Utilities.AppDomainUtils
         public static string GetApplicationData()
         {
             string sApplicationData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string defatulProduct = VelraVio.Utilities.Properties.Resources.ApplicationData_ProductE76;
-            string ApplicationData_ProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_ProductE76", defatulProduct);
+            string defaultProduct = VelraVio.Utilities.Properties.Resources.ApplicationData_ProductE76;
+            string ApplicationData_ProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_ProductE76", defaultProduct);
             return System.IO.Path.Combine(sApplicationData, ApplicationData_ProductE76);
         }
 
@@ -103,15 +102,15 @@ namespace VelraVio.Utilities.AppDomainUtils
         {   
             FileName = StringUtils.PrepareFileName(FileName);
             string ApplicationData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string defatulProduct = VelraVio.Utilities.Properties.Resources.ApplicationData_ProductE76;
-            string defaultSUbFolder = VelraVio.Utilities.Properties.Resources.ApplicationData_SubProductE76;
-            string ApplicationData_ProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_ProductE76", defatulProduct);
-            string ApplicationData_SubProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE76", defaultSUbFolder);
+            string defaultProduct = VelraVio.Utilities.Properties.Resources.ApplicationData_ProductE76;
+            string defaultSubFolder = VelraVio.Utilities.Properties.Resources.ApplicationData_SubProductE76;
+            string ApplicationData_ProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_ProductE76", defaultProduct);
+            string ApplicationData_SubProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE76", defaultSubFolder);
             // For these products, the sub-folder comes from the StaticFolder key instead. The
             // _HACK key below still overrides both.
             if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
             {
-                ApplicationData_SubProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE76StaticFolder", defaultSUbFolder);
+                ApplicationData_SubProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE76StaticFolder", defaultSubFolder);
             }
             ApplicationData_SubProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE76_HACK", ApplicationData_SubProductE76);
 
@@ -131,9 +130,9 @@ namespace VelraVio.Utilities.AppDomainUtils
                 // assumes backslash separators.
                 string[] folders = sSubDir.Split(new char[] { '\\' });
                 string folder = ApplicationData;
-                foreach (string FdSh in folders)
+                foreach (string segment in folders)
                 {
-                    folder = System.IO.Path.Combine(folder, FdSh);
+                    folder = System.IO.Path.Combine(folder, segment);
                     if (!System.IO.Directory.Exists(folder))
                     {
                         System.IO.Directory.CreateDirectory(folder);
@@ -141,13 +140,13 @@ namespace VelraVio.Utilities.AppDomainUtils
                 }
             }
 
-            string sTemp = folderName + "\\" + FileName_;
-            if (System.IO.File.Exists(sTemp))
+            string filePath = folderName + "\\" + FileName_;
+            if (System.IO.File.Exists(filePath))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(sTemp);
+                        InputOutputUtilities.DeleteFile(filePath);
                         break;
                     // The file is deleted if possible. If the delete fails, for example because
                     // the file is locked, the first free numbered name is used instead: report.xml
@@ -155,7 +154,7 @@ namespace VelraVio.Utilities.AppDomainUtils
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            System.IO.File.Delete(sTemp);
+                            System.IO.File.Delete(filePath);
                         }
                         catch (Exception)
                         {
@@ -166,10 +165,10 @@ namespace VelraVio.Utilities.AppDomainUtils
                                 // sub-folder in it is dropped and the numbered file lands in
                                 // folderName.
                                 string newFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + i.ToString() + System.IO.Path.GetExtension(FileName);
-                                sTemp = System.IO.Path.Combine(folderName, newFileName);
+                                filePath = System.IO.Path.Combine(folderName, newFileName);
                                 i++;
 
-                            } while (System.IO.File.Exists(sTemp));
+                            } while (System.IO.File.Exists(filePath));
                         }
                         break;
                     // The existing file is always kept, and the first free name from base1.ext
@@ -180,10 +179,10 @@ namespace VelraVio.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + i.ToString() + System.IO.Path.GetExtension(FileName);
-                                sTemp = System.IO.Path.Combine(folderName, newFileName);
+                                filePath = System.IO.Path.Combine(folderName, newFileName);
                                 i++;
 
-                            } while (System.IO.File.Exists(sTemp));
+                            } while (System.IO.File.Exists(filePath));
                         }
                         break;
                     // With None, the existing path is returned unchanged and the file is left in
@@ -195,7 +194,7 @@ namespace VelraVio.Utilities.AppDomainUtils
 
             }
             // Only the path is returned. No file is created here, except for the folders above.
-            return sTemp;
+            return filePath;
         }
 
         /// <summary>
@@ -219,16 +218,16 @@ namespace VelraVio.Utilities.AppDomainUtils
                     }
                 }
             }
-            string sTemp = System.IO.Path.Combine(folderName, FileName);
-            if (System.IO.File.Exists(sTemp))
+            string filePath = System.IO.Path.Combine(folderName, FileName);
+            if (System.IO.File.Exists(filePath))
             {
                 if (fileExistsAction == FileExistsAction.Delete)
                 {
-                    InputOutputUtilities.DeleteFile(sTemp);
+                    InputOutputUtilities.DeleteFile(filePath);
                 }
             }
 
-            return sTemp;
+            return filePath;
         }
 
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
@@ -248,18 +247,18 @@ namespace VelraVio.Utilities.AppDomainUtils
                     }
                 }
             }
-            string sTemp = folderName + "\\" + FileName;
-            if (System.IO.File.Exists(sTemp))
+            string filePath = folderName + "\\" + FileName;
+            if (System.IO.File.Exists(filePath))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(sTemp);
+                        InputOutputUtilities.DeleteFile(filePath);
                         break;
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            System.IO.File.Delete(sTemp);
+                            System.IO.File.Delete(filePath);
                         }
                         catch (Exception)
                         {
@@ -267,10 +266,10 @@ namespace VelraVio.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + i.ToString() + System.IO.Path.GetExtension(FileName);
-                                sTemp = System.IO.Path.Combine(Folder, newFileName);
+                                filePath = System.IO.Path.Combine(Folder, newFileName);
                                 i++;
 
-                            } while (System.IO.File.Exists(sTemp));
+                            } while (System.IO.File.Exists(filePath));
                         }
                         break;
                     case FileExistsAction.AddIndex:
@@ -279,23 +278,23 @@ namespace VelraVio.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + i.ToString() + System.IO.Path.GetExtension(FileName);
-                                sTemp = System.IO.Path.Combine(Folder, newFileName);
+                                filePath = System.IO.Path.Combine(Folder, newFileName);
                                 i++;
 
-                            } while (System.IO.File.Exists(sTemp));
+                            } while (System.IO.File.Exists(filePath));
                         }
                         break;
                     default:
                         break;
                 }
             }
-            return sTemp;
+            return filePath;
         }
 
         public static string GetToolNameFolderName()
         {
-            string defatulProduct = VelraVio.Utilities.Properties.Resources.ApplicationData_ProductE76;
-            string ApplicationData_ProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_ProductE76", defatulProduct);
+            string defaultProduct = VelraVio.Utilities.Properties.Resources.ApplicationData_ProductE76;
+            string ApplicationData_ProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_ProductE76", defaultProduct);
             return ApplicationData_ProductE76;
         }
 
@@ -330,8 +329,8 @@ namespace VelraVio.Utilities.AppDomainUtils
         public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
         {
             string ApplicationData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string defatulProduct = VelraVio.Utilities.Properties.Resources.ApplicationData_ProductE76;
-            string ApplicationData_ProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_ProductE76", defatulProduct);
+            string defaultProduct = VelraVio.Utilities.Properties.Resources.ApplicationData_ProductE76;
+            string ApplicationData_ProductE76 = VelraVio.Utilities.AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_ProductE76", defaultProduct);
             string folderName = System.IO.Path.Combine(ApplicationData, ApplicationData_ProductE76);
             if (!System.IO.Directory.Exists(folderName))
             {
@@ -346,18 +345,18 @@ namespace VelraVio.Utilities.AppDomainUtils
                     }
                 }
             }
-            string sTemp = folderName + "\\" + FileName;
-            if (System.IO.File.Exists(sTemp))
+            string filePath = folderName + "\\" + FileName;
+            if (System.IO.File.Exists(filePath))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(sTemp);
+                        InputOutputUtilities.DeleteFile(filePath);
                         break;
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            System.IO.File.Delete(sTemp);
+                            System.IO.File.Delete(filePath);
                         }
                         catch (Exception)
                         {
@@ -365,10 +364,10 @@ namespace VelraVio.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + i.ToString() + System.IO.Path.GetExtension(FileName);
-                                sTemp = System.IO.Path.Combine(folderName, newFileName);
+                                filePath = System.IO.Path.Combine(folderName, newFileName);
                                 i++;
 
-                            } while (System.IO.File.Exists(sTemp));
+                            } while (System.IO.File.Exists(filePath));
                         }
                         break;
                     case FileExistsAction.AddIndex:
@@ -377,17 +376,17 @@ namespace VelraVio.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + i.ToString() + System.IO.Path.GetExtension(FileName);
-                                sTemp = System.IO.Path.Combine(folderName, newFileName);
+                                filePath = System.IO.Path.Combine(folderName, newFileName);
                                 i++;
 
-                            } while (System.IO.File.Exists(sTemp));
+                            } while (System.IO.File.Exists(filePath));
                         }
                         break;
                     default:
                         break;
                 }
             }
-            return sTemp;
+            return filePath;
         }
 
         public static void SerializeXml(object oSerializationObject, string sFileName)
@@ -401,14 +400,14 @@ namespace VelraVio.Utilities.AppDomainUtils
 
         public static void SerializeXml(object oSerializationObject, string sFileName, string productFolder, string subProductFolder)
         {
-            string xx = Path.Combine(productFolder, subProductFolder);
+            string sSubDir = Path.Combine(productFolder, subProductFolder);
             string sApplicationData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
-            string folderName = System.IO.Path.Combine(sApplicationData, xx);
+            string folderName = System.IO.Path.Combine(sApplicationData, sSubDir);
 
             if (!System.IO.Directory.Exists(folderName))
             {
-                string[] folders = xx.Split(new char[] { '\\' });
+                string[] folders = sSubDir.Split(new char[] { '\\' });
                 string folder = sApplicationData;
                 for (int i = 0; i <= folders.Length - 1; i++)
                 {
@@ -445,9 +444,9 @@ namespace VelraVio.Utilities.AppDomainUtils
         }
         public static object DeserializeXml(Type oSerializationClass, string sFileName,string productFolder, string subProductFolder)
         {
-            string xx = Path.Combine(productFolder, subProductFolder);
+            string sSubDir = Path.Combine(productFolder, subProductFolder);
             string fullPath = GetFullPath(
-                Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), xx), 
+                Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), sSubDir), 
                 sFileName, FileExistsAction.None);
             if (System.IO.File.Exists(fullPath))
             {
@@ -457,9 +456,9 @@ namespace VelraVio.Utilities.AppDomainUtils
         }
         public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
         {
-            string xx = Path.Combine(productFolder, subProductFolder);
+            string sSubDir = Path.Combine(productFolder, subProductFolder);
             string fullPath = GetFullPath(
-                Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), xx),
+                Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), sSubDir),
                 sFileName, FileExistsAction.None);
             return fullPath;
         }
@@ -698,8 +697,8 @@ namespace VelraVio.Utilities.AppDomainUtils
 
         public static string GetFolderPath(string productFolder, string subProductFolder)
         {
-            string xx = Path.Combine(productFolder, subProductFolder);
-            return Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), xx);
+            string sSubDir = Path.Combine(productFolder, subProductFolder);
+            return Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), sSubDir);
         }
 
         public static void DeleteFileByFullPath(string fullPath)
@@ -773,28 +772,28 @@ namespace VelraVio.Utilities.AppDomainUtils
 
                 // Three key forms are checked so that entries written under older prefixes are
                 // cleared as well.
-                string sTempt = "T4B " + displayName;
-                bool libsWas = false;
+                string libraryKey = "T4B " + displayName;
+                bool removedAny = false;
                 if (dictPathes.ContainsKey(displayName))
                 {
                     dictPathes.Remove(displayName);
-                    libsWas = true;
+                    removedAny = true;
                 }
-                if (dictPathes.ContainsKey(sTempt))
+                if (dictPathes.ContainsKey(libraryKey))
                 {
-                    dictPathes.Remove(sTempt);
-                    libsWas = true;
+                    dictPathes.Remove(libraryKey);
+                    removedAny = true;
                 }
 
-                sTempt = "T4R " + displayName;
-                if (dictPathes.ContainsKey(sTempt))
+                libraryKey = "T4R " + displayName;
+                if (dictPathes.ContainsKey(libraryKey))
                 {
-                    dictPathes.Remove(sTempt);
-                    libsWas = true;
+                    dictPathes.Remove(libraryKey);
+                    removedAny = true;
                 }
 
                 // Revit is written to only when something was actually removed.
-                if (libsWas)
+                if (removedAny)
                 {
                     application.ControlledApplication.SetLibraryPaths(dictPathes);
                 }

@@ -15,7 +15,7 @@ namespace VelraVio.Utilities.AppDomainUtils
         public static string SmartDockVendorPanelNameDomainKey = "SmartDockVendorPanelName";
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE76.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE76.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -31,7 +31,7 @@ namespace VelraVio.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE76.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE76.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -49,7 +49,7 @@ namespace VelraVio.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("VelraVio.Domain.LibraryPath", "").ToString();
+                return GetValue("VelraVio.Domain.LibraryPath", "");
             }
             catch
             {
@@ -61,7 +61,7 @@ namespace VelraVio.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -91,10 +91,10 @@ namespace VelraVio.Utilities.AppDomainUtils
         {
             try
             {
-                object ApplicationData_ProductE76 = AppDomain.CurrentDomain.GetData(code);
-                if (ApplicationData_ProductE76 != null)
+                object value = AppDomain.CurrentDomain.GetData(code);
+                if (value != null)
                 {
-                    return ApplicationData_ProductE76.ToString();
+                    return value.ToString();
                 }
                 else
                 {
@@ -109,19 +109,19 @@ namespace VelraVio.Utilities.AppDomainUtils
         public static bool IsSmartDocumentation()
         {
             // Documentation mode is detected from either the main sub-product key or the CLT key.
-            string bb = GetValue("ApplicationData_SubProductE76", "");
-            if (bb == "DOCUMENTATION")
+            string subProduct = GetValue("ApplicationData_SubProductE76", "");
+            if (subProduct == "DOCUMENTATION")
                 return true;
-            bb = GetValue("ApplicationData_SubProductE76CLT", "");
-            if (bb == "DOCUMENTATION")
+            subProduct = GetValue("ApplicationData_SubProductE76CLT", "");
+            if (subProduct == "DOCUMENTATION")
                 return true;
             return false;
         }
 
         public static bool IsWoodFramingClt()
         {
-            string bb = GetValue("ApplicationData_SubProductE76", "");
-            if (bb == "CLT" || bb == "OAK")
+            string subProduct = GetValue("ApplicationData_SubProductE76", "");
+            if (subProduct == "CLT" || subProduct == "OAK")
                 return true;
             return false;
         }
@@ -185,7 +185,7 @@ namespace VelraVio.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE76.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE76.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -194,12 +194,12 @@ namespace VelraVio.Utilities.AppDomainUtils
         }
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE76.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE76.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE76.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE76.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -209,7 +209,7 @@ namespace VelraVio.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE76.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE76.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -219,7 +219,7 @@ namespace VelraVio.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE76.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE76.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
