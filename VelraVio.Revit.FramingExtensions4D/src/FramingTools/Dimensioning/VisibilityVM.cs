@@ -8,7 +8,7 @@ namespace VelraVio.Revit.FramingExtensions4D.FramingTools.Dimensioning
         private bool _back;
         private bool _front = true;
         private bool _side = true;
-        private bool _isMainGeomentryFrontEnabled=true;
+        private bool _isMainGeomentryFrontReadOnly=true;
 
         public VisibilityVM() { }
 
@@ -37,7 +37,7 @@ namespace VelraVio.Revit.FramingExtensions4D.FramingTools.Dimensioning
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
         }
         [XmlIgnore]
-        public bool IsMainGeomentryFrontReadOnly { get => _isMainGeomentryFrontEnabled; set { _isMainGeomentryFrontEnabled = value; OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly)); } }
+        public bool IsMainGeomentryFrontReadOnly { get => _isMainGeomentryFrontReadOnly; set { _isMainGeomentryFrontReadOnly = value; OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly)); } }
 
         #endregion
 

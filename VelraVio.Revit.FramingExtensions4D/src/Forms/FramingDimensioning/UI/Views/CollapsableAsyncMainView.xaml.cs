@@ -151,7 +151,7 @@ namespace VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 
             if (btnCollapse != null)
             {
-                ((FrameworkElement)(((Button)btnCollapse).Content as Wpf.Styles.Controls.XamlImage)).SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
+                (((Button)btnCollapse).Content as Wpf.Styles.Controls.XamlImage).SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
             }
         }
 
@@ -169,7 +169,7 @@ namespace VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             {
                 Width = _widthOnStart;
 
-                ((FrameworkElement)((((Button)sender).Content) as Wpf.Styles.Controls.XamlImage))
+                ((((Button)sender).Content) as Wpf.Styles.Controls.XamlImage)
                     .SetResourceReference(Control.TemplateProperty, "Icon_ArrowsLeft");
 
                 Title = _title;
@@ -178,7 +178,7 @@ namespace VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             {
                 Width = _widthCollapsed;
 
-                ((FrameworkElement)(((((Button)sender).Content) as Wpf.Styles.Controls.XamlImage)))
+                ((((Button)sender).Content) as Wpf.Styles.Controls.XamlImage)
                     .SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
 
                 Title = "";

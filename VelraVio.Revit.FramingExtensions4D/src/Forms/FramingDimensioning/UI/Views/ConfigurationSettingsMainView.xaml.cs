@@ -27,7 +27,7 @@ namespace VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             viewInitializer.InitializeView(this);
 
             this.DataContext = viewModel;
-            (DataContext as ConfigurationSettingsMainViewModel).Close += CloseView;
+            viewModel.Close += CloseView;
             Closing += ViewClosing;
         }
 

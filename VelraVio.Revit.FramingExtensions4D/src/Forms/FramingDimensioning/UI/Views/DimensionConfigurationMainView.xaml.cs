@@ -33,7 +33,7 @@ namespace VelraVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 
             this.DataContext = viewModel;
             this.Loaded += Load;
-            (DataContext as DimensionConfigurationMainViewModel).Close += CloseView;
+            viewModel.Close += CloseView;
             Closing += ViewClosing;
         }
 
