@@ -8,7 +8,7 @@ namespace VelraVio.Wpf.Preload
 {
     /// <summary>
     /// Purpose of this class is to preload some libraries into memory at the program startup.
-    /// This improves ensure that the assemblies are available when they are needed to accomplish tasks asynchroneously later.
+    /// This ensures that the assemblies are available when they are needed to accomplish tasks asynchronously later.
     /// </summary>
     public static class Preloader
     {
